@@ -17,13 +17,3 @@ namespace Crestron.SimplSharp
         }
     }
 }
-
-namespace Crestron.SimplSharp.CrestronIO
-{
-    /// <summary>
-    /// keeps the namespace that libEvnenix imports
-    /// </summary>
-    internal static class CrestronIONamespace
-    {
-    }
-}

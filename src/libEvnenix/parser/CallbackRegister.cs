@@ -1,6 +1,4 @@
-using Crestron.SimplSharp;
 using System;
-using Crestron.SimplSharp.CrestronIO;
 using System.Collections.Generic;
 
 namespace libEvnenix.parser

@@ -25,7 +25,7 @@ namespace libEvnenix.json.inputs
         public List<string> typeValidity { get; set; }
     }
 
-    public class InputPlugProps2
+    public class InputPlugSignalProps
     {
         public int aspectHeight { get; set; }
         public int aspectWidth { get; set; }
@@ -117,7 +117,7 @@ namespace libEvnenix.json.inputs
 
     public class Signal
     {
-        public InputPlugProps2 props { get; set; }
+        public InputPlugSignalProps props { get; set; }
     }
 
     public class InputPlugStatus

@@ -43,8 +43,7 @@ namespace libEvnenix.parser
 				
 				for (int i = 0; i < parserList.Count; i++)
 				{
-					var theTemplate = parserList[i].template;
-					if (theTemplate == latestTemplate) 
+					if (parserList[i].template == latestTemplate) 
 					{
 						parserList[i].addNewCallback(this.fn);
 						return;
